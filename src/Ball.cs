@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class Ball : MonoBehaviour
+{
+    private Rigidbody rb;
+    private bool ballInPlay;
+    private float ballInitialVelocity = 90f;
+    internal static float ballUpgradeTime;
+    internal static int speed;
+    internal static int ballUpgradeSpeed;
+
+    private void Awake()
+    {
+        rb = GetComponent<Rigidbody>();
+        // Launch waits one second after Awake, then pushes straight down with 90.
+        Invoke("Addforce", 1f);
+    }
+
+    void Addforce()
+    {
+        rb.AddForce(new Vector3(0, -ballInitialVelocity, 0));
+    }
+  
+}
