@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class CsTime : MonoBehaviour
 {
-    public static CSspeed instance = null;
+    public static CsTime instance = null;
     void OnCollisionEnter(Collision other)
     {
         // Only the exact tag "brick" pays out, through the GMtijd singleton.
