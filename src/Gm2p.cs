@@ -106,7 +106,7 @@ public class Gm2p : MonoBehaviour
     }
     IEnumerator Showad()
     {
-        yield return new WaitForSeconds(2);
+        yield return StartCoroutine(CoroutineUtil.WaitForRealSeconds(2));
 
         AdManager2play.GameOver();
     }
