@@ -15,7 +15,9 @@ public class TwoPlayerTests : Play
 
         int health = int.Parse(Text("brick10Label"));
         Do("hit Ball1 brick10");
-        Assert.Equal("" + (health - 1), Text("brick10Label"));
+        // Bricks start at 1 to 5: a brick at 1 is gone after one hit.
+        Assert.Equal(health > 1, Shown("brick10"));
+        if (health > 1) Assert.Equal("" + (health - 1), Text("brick10Label"));
 
         GameObject goal = Obj("Goal");
         Do("enter Ball2 Goal");
