@@ -211,9 +211,9 @@ public class Buy : MonoBehaviour {
             // the pref back.
             ball2unlocked.SetActive(true);
             ball2locked.SetActive(false);
-            // The amount taken off is this literal. For example, a balance of 1000 is saved as
-            // 650.
-            Balance -= 350;
+            // The amount taken off is the checked prize1. For example, at 350 a balance of 1000 is
+            // saved as 650.
+            Balance -= prize1;
             // Incremented rather than set to 1; Update treats any positive value as unlocked.
             u2++;
             // Saved right away because FixedUpdate reloads Balance from this pref and would
@@ -246,9 +246,9 @@ public class Buy : MonoBehaviour {
         {
             ball3unlocked.SetActive(true);
             ball3locked.SetActive(false);
-            // Same flow as B2: the check uses prize2, 400 is taken off and the "ball3unlocked" key
-            // is saved.
-            Balance -= 400;
+            // Same flow as B2: the check uses prize2, prize2 is taken off and the "ball3unlocked"
+            // key is saved.
+            Balance -= prize2;
             u3++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball3unlocked", u3);
@@ -273,8 +273,8 @@ public class Buy : MonoBehaviour {
         {
             ball4unlocked.SetActive(true);
             ball4locked.SetActive(false);
-            // Check on prize3, deduct 450, save "ball4unlocked".
-            Balance -= 450;
+            // Check on prize3, deduct it, save "ball4unlocked".
+            Balance -= prize3;
             u4++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball4unlocked", u4);
@@ -299,7 +299,7 @@ public class Buy : MonoBehaviour {
         {
             ball5unlocked.SetActive(true);
             ball5locked.SetActive(false);
-            Balance -= 550;
+            Balance -= prize4;
             u5++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball5unlocked", u5);
@@ -324,8 +324,8 @@ public class Buy : MonoBehaviour {
         {
             ball6unlocked.SetActive(true);
             ball6locked.SetActive(false);
-            // Check on prize5, deduct 750, save "ball6unlocked".
-            Balance -= 750;
+            // Check on prize5, deduct it, save "ball6unlocked".
+            Balance -= prize5;
             u6++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball6unlocked", u6);
@@ -350,7 +350,7 @@ public class Buy : MonoBehaviour {
         {
             ball7unlocked.SetActive(true);
             ball7locked.SetActive(false);
-            Balance -= 850;
+            Balance -= prize6;
             u7++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball7unlocked", u7);
@@ -375,7 +375,7 @@ public class Buy : MonoBehaviour {
         {
             ball8unlocked.SetActive(true);
             ball8locked.SetActive(false);
-            Balance -= 1000;
+            Balance -= prize7;
             u8++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball8unlocked", u8);
@@ -399,7 +399,7 @@ public class Buy : MonoBehaviour {
         {
             ball9unlocked.SetActive(true);
             ball9locked.SetActive(false);
-            Balance -= 1250;
+            Balance -= prize8;
             u9++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball9unlocked", u9);
@@ -426,8 +426,8 @@ public class Buy : MonoBehaviour {
         {
             ball10unlocked.SetActive(true);
             ball10locked.SetActive(false);
-            // Check on prize9, deduct 1300, save "ball10unlocked".
-            Balance -= 1300;
+            // Check on prize9, deduct it, save "ball10unlocked".
+            Balance -= prize9;
             u10++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball10unlocked", u10);
@@ -452,7 +452,7 @@ public class Buy : MonoBehaviour {
         {
             ball11unlocked.SetActive(true);
             ball11locked.SetActive(false);
-            Balance -= 1500;
+            Balance -= prize10;
             u11++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball11unlocked", u11);
@@ -479,7 +479,7 @@ public class Buy : MonoBehaviour {
         {
             ball12unlocked.SetActive(true);
             ball12locked.SetActive(false);
-            Balance -= 1750;
+            Balance -= prize11;
             u12++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball12unlocked", u12);
@@ -505,8 +505,8 @@ public class Buy : MonoBehaviour {
         {
             ball13unlocked.SetActive(true);
             ball13locked.SetActive(false);
-            // Check on prize12, deduct 2000, save "ball13unlocked".
-            Balance -= 2000;
+            // Check on prize12, deduct it, save "ball13unlocked".
+            Balance -= prize12;
             u13++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball13unlocked", u13);
@@ -531,7 +531,7 @@ public class Buy : MonoBehaviour {
         {
             ball14unlocked.SetActive(true);
             ball14locked.SetActive(false);
-            Balance -= 2500;
+            Balance -= prize13;
             u14++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball14unlocked", u14);
@@ -556,7 +556,7 @@ public class Buy : MonoBehaviour {
         {
             ball15unlocked.SetActive(true);
             ball15locked.SetActive(false);
-            Balance -= 3000;
+            Balance -= prize14;
             u15++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball15unlocked", u15);
@@ -581,7 +581,7 @@ public class Buy : MonoBehaviour {
         {
             ball16unlocked.SetActive(true);
             ball16locked.SetActive(false);
-            Balance -= 3500;
+            Balance -= prize15;
             u16++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball16unlocked", u16);
@@ -606,7 +606,7 @@ public class Buy : MonoBehaviour {
         {
             ball17unlocked.SetActive(true);
             ball17locked.SetActive(false);
-            Balance -= 4000;
+            Balance -= prize16;
             u17++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball17unlocked", u17);
@@ -631,8 +631,8 @@ public class Buy : MonoBehaviour {
         {
             ball18unlocked.SetActive(true);
             ball18locked.SetActive(false);
-            // Check on prize17, deduct 4500, save "ball18unlocked".
-            Balance -= 4500;
+            // Check on prize17, deduct it, save "ball18unlocked".
+            Balance -= prize17;
             u18++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball18unlocked", u18);
@@ -657,7 +657,7 @@ public class Buy : MonoBehaviour {
         {
             ball19unlocked.SetActive(true);
             ball19locked.SetActive(false);
-            Balance -= 5000;
+            Balance -= prize18;
             u19++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball19unlocked", u19);
@@ -682,7 +682,7 @@ public class Buy : MonoBehaviour {
         {
             ball20unlocked.SetActive(true);
             ball20locked.SetActive(false);
-            Balance -= 7500;
+            Balance -= prize19;
             u20++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball20unlocked", u20);
@@ -707,8 +707,8 @@ public class Buy : MonoBehaviour {
         {
             ball21unlocked.SetActive(true);
             ball21locked.SetActive(false);
-            // Check on prize20, deduct 10000, save "ball21unlocked".
-            Balance -= 10000;
+            // Check on prize20, deduct it, save "ball21unlocked".
+            Balance -= prize20;
             u21++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball21unlocked", u21);
@@ -733,7 +733,7 @@ public class Buy : MonoBehaviour {
         {
             ball22unlocked.SetActive(true);
             ball22locked.SetActive(false);
-            Balance -= 12500;
+            Balance -= prize21;
             u22++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball22unlocked", u22);
@@ -758,7 +758,7 @@ public class Buy : MonoBehaviour {
         {
             ball23unlocked.SetActive(true);
             ball23locked.SetActive(false);
-            Balance -= 15000;
+            Balance -= prize22;
             u23++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball23unlocked", u23);
@@ -784,8 +784,8 @@ public class Buy : MonoBehaviour {
         {
             ball24unlocked.SetActive(true);
             ball24locked.SetActive(false);
-            // The largest deduction in the shop; a balance of 25000 is saved as 5000.
-            Balance -= 20000;
+            // Takes off prize23; at 20000 a balance of 25000 is saved as 5000.
+            Balance -= prize23;
             u24++;
             PlayerPrefs.SetInt("currencyPref", Balance);
             PlayerPrefs.SetInt("ball24unlocked", u24);

@@ -90,6 +90,12 @@ public class MenuTests : Play
         Do("click BallTab Open", "frames 1", "click Shop B2");
         Assert.Equal(0, PlayerPrefs.GetInt("currencyPref"));
         Assert.True(Shown("ball2unlocked"));
+
+        // The price charged is the one checked, as the scene sets it.
+        Obj("Shop").GetComponent<Buy>().prize2 = 300;
+        PlayerPrefs.SetInt("currencyPref", 300);
+        Do("frames 1", "click Shop B3");
+        Assert.Equal(0, PlayerPrefs.GetInt("currencyPref"));
     }
 
     [Fact]
