@@ -14,7 +14,7 @@ public class CountDown : MonoBehaviour
 
     void Update()
     {
-        stop = !stop;
+        if (stop) return;
         if (seconds <= 0 && minutes > 0)
         {
             if (minutes <= 0)
