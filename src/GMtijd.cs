@@ -133,7 +133,6 @@ public class GMtijd : MonoBehaviour {
     void Start()
     {
         fadein.SetActive(true);
-        Image image = ball.GetComponent<Image>();
 
         StartCoroutine("Anim");
     }

@@ -13,8 +13,6 @@ public class Rotate3 : MonoBehaviour
         var count = Input.touchCount;
         while (i < count)
         {
-            Touch touch = Input.GetTouch(i);
-
             if (Input.GetTouch(i).position.y > Screen.height / 2)
             {
                 Vector3 touchPosition0 = Input.touches[i].position;
