@@ -8,12 +8,12 @@ public class ReturnbuttonMain : MonoBehaviour
     {
     }
 
-    public void LoadScene(int Level0)
+    public void LoadScene(int level)
     {
         if (Input.GetKey(KeyCode.Escape))
         {
             Time.timeScale = 1;
-            Application.LoadLevel(Level0);
+            Application.LoadLevel(level);
         }
 
     }
